@@ -632,10 +632,32 @@ namespace APlayer3Lib
         }
 
         /// <summary>
-        /// Sinks are detached only by the remove_ methods. This call only suppresses finalization.
+        /// Unadvises every sink still advised and releases the connection point, as removing the
+        /// last handler does, then suppresses finalization.
         /// </summary>
         public void Dispose()
         {
+            int count;
+            int index;
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    count = this.m_aEventSinkHelpers.Count;
+                    for (index = 0; index < count; index++)
+                    {
+                        this.m_ConnectionPoint.Unadvise(((_IPlayerEvents_SinkHelper) this.m_aEventSinkHelpers[index]).m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
