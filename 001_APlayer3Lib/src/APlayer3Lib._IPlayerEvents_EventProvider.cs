@@ -637,6 +637,7 @@ namespace APlayer3Lib
         /// </summary>
         public void Dispose()
         {
+            _IPlayerEvents_SinkHelper _IPlayerEvents_SinkHelper;
             int count;
             int index;
             Monitor.Enter(this);
@@ -647,7 +648,8 @@ namespace APlayer3Lib
                     count = this.m_aEventSinkHelpers.Count;
                     for (index = 0; index < count; index++)
                     {
-                        this.m_ConnectionPoint.Unadvise(((_IPlayerEvents_SinkHelper) this.m_aEventSinkHelpers[index]).m_dwCookie);
+                        _IPlayerEvents_SinkHelper = (_IPlayerEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                        this.m_ConnectionPoint.Unadvise(_IPlayerEvents_SinkHelper.m_dwCookie);
                     }
                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                     this.m_ConnectionPoint = null;
