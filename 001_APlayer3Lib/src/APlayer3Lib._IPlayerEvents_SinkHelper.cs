@@ -30,21 +30,21 @@ namespace APlayer3Lib
         /// </summary>
         public int m_dwCookie;
 
-        public void OnMessage(int a, int b, int c)
+        public void OnMessage(int nMessage, int wParam, int lParam)
         {
             // The engine calls every advised sink for every notification, so sinks built for other
             // events see a null field here and do nothing.
             if (this.m_OnMessageDelegate != null)
             {
-                this.m_OnMessageDelegate(a, b, c);
+                this.m_OnMessageDelegate(nMessage, wParam, lParam);
             }
         }
 
-        public void OnStateChanged(int a, int b)
+        public void OnStateChanged(int nOldState, int nNewState)
         {
             if (this.m_OnStateChangedDelegate != null)
             {
-                this.m_OnStateChangedDelegate(a, b);
+                this.m_OnStateChangedDelegate(nOldState, nNewState);
             }
         }
 
@@ -56,19 +56,19 @@ namespace APlayer3Lib
             }
         }
 
-        public void OnSeekCompleted(int a)
+        public void OnSeekCompleted(int nPosition)
         {
             if (this.m_OnSeekCompletedDelegate != null)
             {
-                this.m_OnSeekCompletedDelegate(a);
+                this.m_OnSeekCompletedDelegate(nPosition);
             }
         }
 
-        public void OnBuffer(int a)
+        public void OnBuffer(int nPercent)
         {
             if (this.m_OnBufferDelegate != null)
             {
-                this.m_OnBufferDelegate(a);
+                this.m_OnBufferDelegate(nPercent);
             }
         }
 
@@ -80,19 +80,19 @@ namespace APlayer3Lib
             }
         }
 
-        public void OnDownloadCodec(string a)
+        public void OnDownloadCodec(string strCodecPath)
         {
             if (this.m_OnDownloadCodecDelegate != null)
             {
-                this.m_OnDownloadCodecDelegate(a);
+                this.m_OnDownloadCodecDelegate(strCodecPath);
             }
         }
 
-        public void OnEvent(int a, int b)
+        public void OnEvent(int nEventCode, int nEventParam)
         {
             if (this.m_OnEventDelegate != null)
             {
-                this.m_OnEventDelegate(a, b);
+                this.m_OnEventDelegate(nEventCode, nEventParam);
             }
         }
 
