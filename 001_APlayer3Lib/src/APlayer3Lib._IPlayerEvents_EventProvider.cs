@@ -53,7 +53,6 @@ namespace APlayer3Lib
         public void add_OnMessage(_IPlayerEvents_OnMessageEventHandler value)
         {
             _IPlayerEvents_SinkHelper _IPlayerEvents_SinkHelper;
-            int num;
             // Locking on the instance serialises add and remove across threads. The finally block
             // releases the lock even if Init or Advise throws.
             Monitor.Enter(this);
@@ -66,11 +65,9 @@ namespace APlayer3Lib
                     this.Init();
                 }
                 _IPlayerEvents_SinkHelper = new _IPlayerEvents_SinkHelper();
-                num = 0;
                 // The sink is advised before its delegate is set. A notification arriving in
                 // between finds a null field and is dropped.
-                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out num);
-                _IPlayerEvents_SinkHelper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out _IPlayerEvents_SinkHelper.m_dwCookie);
                 // Combining with a null field yields value itself, so the field holds exactly the
                 // caller's delegate. This is what the remove method later compares with Equals.
                 _IPlayerEvents_SinkHelper.m_OnMessageDelegate = (_IPlayerEvents_OnMessageEventHandler) Delegate.Combine(_IPlayerEvents_SinkHelper.m_OnMessageDelegate, value);
@@ -146,7 +143,6 @@ namespace APlayer3Lib
         public void add_OnStateChanged(_IPlayerEvents_OnStateChangedEventHandler value)
         {
             _IPlayerEvents_SinkHelper _IPlayerEvents_SinkHelper;
-            int num;
             Monitor.Enter(this);
             try
             {
@@ -155,9 +151,7 @@ namespace APlayer3Lib
                     this.Init();
                 }
                 _IPlayerEvents_SinkHelper = new _IPlayerEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out num);
-                _IPlayerEvents_SinkHelper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out _IPlayerEvents_SinkHelper.m_dwCookie);
                 // Only the OnStateChanged field is set, so this sink ignores every other
                 // notification.
                 _IPlayerEvents_SinkHelper.m_OnStateChangedDelegate = (_IPlayerEvents_OnStateChangedEventHandler) Delegate.Combine(_IPlayerEvents_SinkHelper.m_OnStateChangedDelegate, value);
@@ -219,7 +213,6 @@ namespace APlayer3Lib
         public void add_OnOpenSucceeded(_IPlayerEvents_OnOpenSucceededEventHandler value)
         {
             _IPlayerEvents_SinkHelper _IPlayerEvents_SinkHelper;
-            int num;
             Monitor.Enter(this);
             try
             {
@@ -228,9 +221,7 @@ namespace APlayer3Lib
                     this.Init();
                 }
                 _IPlayerEvents_SinkHelper = new _IPlayerEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out num);
-                _IPlayerEvents_SinkHelper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out _IPlayerEvents_SinkHelper.m_dwCookie);
                 _IPlayerEvents_SinkHelper.m_OnOpenSucceededDelegate = (_IPlayerEvents_OnOpenSucceededEventHandler) Delegate.Combine(_IPlayerEvents_SinkHelper.m_OnOpenSucceededDelegate, value);
                 this.m_aEventSinkHelpers.Add(_IPlayerEvents_SinkHelper);
             }
@@ -287,7 +278,6 @@ namespace APlayer3Lib
         public void add_OnSeekCompleted(_IPlayerEvents_OnSeekCompletedEventHandler value)
         {
             _IPlayerEvents_SinkHelper _IPlayerEvents_SinkHelper;
-            int num;
             Monitor.Enter(this);
             try
             {
@@ -296,9 +286,7 @@ namespace APlayer3Lib
                     this.Init();
                 }
                 _IPlayerEvents_SinkHelper = new _IPlayerEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out num);
-                _IPlayerEvents_SinkHelper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out _IPlayerEvents_SinkHelper.m_dwCookie);
                 _IPlayerEvents_SinkHelper.m_OnSeekCompletedDelegate = (_IPlayerEvents_OnSeekCompletedEventHandler) Delegate.Combine(_IPlayerEvents_SinkHelper.m_OnSeekCompletedDelegate, value);
                 this.m_aEventSinkHelpers.Add(_IPlayerEvents_SinkHelper);
             }
@@ -355,7 +343,6 @@ namespace APlayer3Lib
         public void add_OnBuffer(_IPlayerEvents_OnBufferEventHandler value)
         {
             _IPlayerEvents_SinkHelper _IPlayerEvents_SinkHelper;
-            int num;
             Monitor.Enter(this);
             try
             {
@@ -364,9 +351,7 @@ namespace APlayer3Lib
                     this.Init();
                 }
                 _IPlayerEvents_SinkHelper = new _IPlayerEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out num);
-                _IPlayerEvents_SinkHelper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out _IPlayerEvents_SinkHelper.m_dwCookie);
                 _IPlayerEvents_SinkHelper.m_OnBufferDelegate = (_IPlayerEvents_OnBufferEventHandler) Delegate.Combine(_IPlayerEvents_SinkHelper.m_OnBufferDelegate, value);
                 this.m_aEventSinkHelpers.Add(_IPlayerEvents_SinkHelper);
             }
@@ -423,7 +408,6 @@ namespace APlayer3Lib
         public void add_OnVideoSizeChanged(_IPlayerEvents_OnVideoSizeChangedEventHandler value)
         {
             _IPlayerEvents_SinkHelper _IPlayerEvents_SinkHelper;
-            int num;
             Monitor.Enter(this);
             try
             {
@@ -432,9 +416,7 @@ namespace APlayer3Lib
                     this.Init();
                 }
                 _IPlayerEvents_SinkHelper = new _IPlayerEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out num);
-                _IPlayerEvents_SinkHelper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out _IPlayerEvents_SinkHelper.m_dwCookie);
                 _IPlayerEvents_SinkHelper.m_OnVideoSizeChangedDelegate = (_IPlayerEvents_OnVideoSizeChangedEventHandler) Delegate.Combine(_IPlayerEvents_SinkHelper.m_OnVideoSizeChangedDelegate, value);
                 this.m_aEventSinkHelpers.Add(_IPlayerEvents_SinkHelper);
             }
@@ -492,7 +474,6 @@ namespace APlayer3Lib
         public void add_OnDownloadCodec(_IPlayerEvents_OnDownloadCodecEventHandler value)
         {
             _IPlayerEvents_SinkHelper _IPlayerEvents_SinkHelper;
-            int num;
             Monitor.Enter(this);
             try
             {
@@ -501,9 +482,7 @@ namespace APlayer3Lib
                     this.Init();
                 }
                 _IPlayerEvents_SinkHelper = new _IPlayerEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out num);
-                _IPlayerEvents_SinkHelper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out _IPlayerEvents_SinkHelper.m_dwCookie);
                 _IPlayerEvents_SinkHelper.m_OnDownloadCodecDelegate = (_IPlayerEvents_OnDownloadCodecEventHandler) Delegate.Combine(_IPlayerEvents_SinkHelper.m_OnDownloadCodecDelegate, value);
                 this.m_aEventSinkHelpers.Add(_IPlayerEvents_SinkHelper);
             }
@@ -560,7 +539,6 @@ namespace APlayer3Lib
         public void add_OnEvent(_IPlayerEvents_OnEventEventHandler value)
         {
             _IPlayerEvents_SinkHelper _IPlayerEvents_SinkHelper;
-            int num;
             Monitor.Enter(this);
             try
             {
@@ -569,9 +547,7 @@ namespace APlayer3Lib
                     this.Init();
                 }
                 _IPlayerEvents_SinkHelper = new _IPlayerEvents_SinkHelper();
-                num = 0;
-                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out num);
-                _IPlayerEvents_SinkHelper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(_IPlayerEvents_SinkHelper, out _IPlayerEvents_SinkHelper.m_dwCookie);
                 _IPlayerEvents_SinkHelper.m_OnEventDelegate = (_IPlayerEvents_OnEventEventHandler) Delegate.Combine(_IPlayerEvents_SinkHelper.m_OnEventDelegate, value);
                 this.m_aEventSinkHelpers.Add(_IPlayerEvents_SinkHelper);
             }
