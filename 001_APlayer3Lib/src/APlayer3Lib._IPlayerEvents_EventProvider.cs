@@ -35,9 +35,7 @@ namespace APlayer3Lib
         {
             // Interface id of the event interface whose connection point is requested. It must
             // match the id the engine exposes for its notifications.
-            Guid riid = new Guid(new byte[] { 
-                0x9c, 70, 0xd6, 0x31, 0xa7, 0x1d, 0xc0, 0x47, 0x91, 0xf9, 0x38, 240, 0xc3, 0x9f, 0x9b, 0x89
-             });
+            Guid riid = typeof(_IPlayerEvents).GUID;
             // A failing lookup throws a COM exception, and the caller's finally block still
             // releases the lock.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
