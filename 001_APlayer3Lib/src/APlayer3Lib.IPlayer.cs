@@ -69,14 +69,14 @@ namespace APlayer3Lib
         [DispId(15)]
         int IsSeeking();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(0x10)]
+        [DispId(16)]
         int GetBufferProgress();
         /// <summary>
         /// The result comes back as a BSTR and is converted to a .NET string. Config ids are
         /// engine-defined integers and pass through unchanged.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(0x11)]
+        [DispId(17)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string GetConfig([In] int nConfigId);
         /// <summary>
@@ -84,7 +84,7 @@ namespace APlayer3Lib
         /// unchanged.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(0x12)]
+        [DispId(18)]
         int SetConfig([In] int nConfigId, [In][MarshalAs(UnmanagedType.BStr)] string strValue);
     }
 }

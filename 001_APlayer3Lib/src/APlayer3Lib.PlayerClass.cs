@@ -21,11 +21,11 @@ namespace APlayer3Lib
         /// The member order here does not need to match IPlayer. Calls through IPlayer use that
         /// interface's layout, and each DispId ties a member to its dispatch id.
         /// </summary>
-        [DispId(0x12)]
+        [DispId(18)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern int SetConfig([In] int nConfigId, [MarshalAs(UnmanagedType.BStr), In] string strValue);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(0x10)]
+        [DispId(16)]
         public virtual extern int GetBufferProgress();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(14)]
@@ -33,7 +33,7 @@ namespace APlayer3Lib
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(11)]
         public virtual extern int GetVideoWidth();
-        [DispId(0x11)]
+        [DispId(17)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern string GetConfig([In] int nConfigId);
