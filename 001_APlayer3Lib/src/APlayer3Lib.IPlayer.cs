@@ -1,9 +1,7 @@
 namespace APlayer3Lib
 {
-    using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using Microsoft.Win32;
 
     /// <summary>
     /// Dual interface to the engine's player object. In a ComImport interface the member order

@@ -1,10 +1,7 @@
 namespace APlayer3Lib
 {
-    using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-
-    using Microsoft.Win32;
 
     /// <summary>
     /// Creating this class with new activates the COM object registered under this class id. If

@@ -2,12 +2,9 @@ namespace APlayer3Lib
 {
     using System;
     using System.Collections;
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
     using System.Threading;
-
-    using Microsoft.Win32;
 
     /// <summary>
     /// Connects .NET handlers to the engine's connection point. Every add_ call advises a fresh

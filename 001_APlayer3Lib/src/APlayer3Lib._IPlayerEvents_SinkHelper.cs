@@ -1,9 +1,6 @@
 namespace APlayer3Lib
 {
-    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-
-    using Microsoft.Win32;
 
     /// <summary>
     /// Sink object handed to the engine's connection point. ClassInterface None means COM sees only
